@@ -181,8 +181,8 @@ namespace App.Net
 
                     Pen axisPen = new Pen(Color.Gray, lineWeight);
                     int dayMultiplier = 1;
-                    // With daily periods the day loop covers seven days per week index.
-                    if (calculation.AppProject.CalculationPeriod == CalculationPeriod.Day)
+                    // With weekly periods the day loop covers seven days per bar.
+                    if (calculation.AppProject.CalculationPeriod == AppProject.Period.Weekly)
                     {
                         dayMultiplier = 7;
                     }
@@ -201,8 +201,8 @@ namespace App.Net
                             int weekOfYear = (ts.Days / 7) + 1;
                             if (weekOfYear % 2 == 0)
                             {
-                                // Weekly stripes: with Day periods dayMultiplier is 7, so one week
-                                // spans 8-7 = 1 bar; with week periods it spans 8-1 = 7 bars. E.g.
+                                // Weekly stripes: with Weekly periods dayMultiplier is 7, so one week
+                                // spans 8-7 = 1 bar; with Daily periods it spans 8-1 = 7 bars. E.g.
                                 // week 4 starts at 30 + 3 * barWidthPixels * stripeWidth.
                                 graphics.FillRectangle(Brushes.Beige, borderLeftRight + (weekOfYear - 1) * (8 - dayMultiplier) * barWidthPixels, 0, (8 - dayMultiplier) * barWidthPixels, pictureBox.Height);
                             }
