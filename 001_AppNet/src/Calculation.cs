@@ -54,7 +54,7 @@ namespace App.Net
             foreach (Task task in taskElementList)
             {
                 // Only active tasks that still have hours left are scheduled. A predecessor or
-                // linked task that is left out here stays null and fails later when it is used.
+                // linked task that is left out here stays null and holds nothing back.
                 if (task.Active && task.RemainingHours > 0)		//!inactives and taskss with no time are not calculated
                 {
                     CalcTask calcTask = new CalcTask();
@@ -148,6 +148,7 @@ namespace App.Net
                 foreach (CalcSkilledWorker calcSkilledWorker in calcTask.CalcSkilledWorkerList)
                 {
                     calcSkilledWorker.HoursWorkedOnTask = 0;
+                    calcSkilledWorker.HoursWorkedOnTrainingTime = 0;
                 }
             }
             
@@ -301,7 +302,7 @@ namespace App.Net
                                                 {
                                                     // A predecessor only needs to reach its required
                                                     // percentage, not 100, before this task can start.
-                                                    if (calcPredecessor.CalcTask.Percentage() < calcPredecessor.Predecessor.Percentage)
+                                                    if (calcPredecessor.CalcTask != null && calcPredecessor.CalcTask.Percentage() < calcPredecessor.Predecessor.Percentage)
                                                     {
                                                         predecessorNotFinished = true;
                                                     }
@@ -420,8 +421,7 @@ namespace App.Net
                         // New phase!
                         this.CreatePhase(phase++, week, startWeek);
                         startWeek = week + 1;
-                        // Always steps 7 days, even in daily mode, where the period is one day.
-                        startDate = toDay.AddDays(7);
+                        startDate = toDay.AddDays(this.AppProject.CalculationPeriod == AppProject.Period.Weekly ? 7 : 1);
                     }
                     if (this.AppProject.CalculationPeriod == AppProject.Period.Weekly)
                     {
@@ -460,14 +460,13 @@ namespace App.Net
                         {
                             long errorInDays;
                             // Squared error weighs a large gap more than several small ones.
-                            // Example: 3 days late adds 9 and two 1-day gaps add 2. A linked task
-                            // always adjusts priority by ±1, even when there is no gap, because a
-                            // zero difference counts as +1.
+                            // Example: 3 days late adds 9 and two 1-day gaps add 2. A zero gap
+                            // leaves the priority as it is.
                             errorInDays = ((TimeSpan)(calcTask.EndDate.Date - calcTask.FinishWithCalcTask.EndDate)).Days;
                             error += (int)(errorInDays * errorInDays);
                             long signe = errorInDays;
                             calcTask.Error = (int)Math.Abs(errorInDays);
-                            signe = errorInDays < 0 ? -1 : 1;
+                            signe = (long)Math.Sign(errorInDays);
                             calcTask.Priority = calcTask.Priority + (int)signe;
                         }
                         else if (calcTask.EndDate.Date > calcTask.Task.ExpectedEndDate.DateTime.Date)
@@ -567,9 +566,9 @@ namespace App.Net
         private void CalculateWeeklyHoursPerWorker()
         {
             DateTime dateFrom = this.AppProject.StartDate.DateTime;
-            // The window from dateFrom to dateFrom+5 includes both ends, so it covers six calendar
-            // days. Each holiday inside it removes one day's share.
-            DateTime dateTo = dateFrom.AddDays(5);
+            // The window from dateFrom to dateFrom+4 includes both ends, so it covers the five
+            // working days. Each holiday inside it removes one day's share.
+            DateTime dateTo = dateFrom.AddDays(4);
             for (int week=0; week < this.maxWeeks; week++)
             {                
                 for (int w = 0; w < this.WorkerList.Count; w++)

@@ -50,10 +50,10 @@ namespace App.Net
                         richTextBox.AppendText("\n\n");
                         richTextBox.SelectionFont = boldFont;
                         richTextBox.AppendText("Phases:\n");
-                        int phase = 1;
-                        foreach(PhaseMetadata phaseMetadata in calculation.BestResult.PhaseMdList)
+                        for (int phase = 0; phase < calculation.BestResult.Phases; phase++)
                         {
-                            richTextBox.AppendText("Phase " + phase++ + ": " + phaseMetadata.StartDate.ToShortDateString() + " - " + phaseMetadata.EndDate.ToShortDateString() + "\n");
+                            PhaseMetadata phaseMetadata = calculation.BestResult.PhaseMdList[phase];
+                            richTextBox.AppendText("Phase " + (phase + 1) + ": " + phaseMetadata.StartDate.ToShortDateString() + " - " + phaseMetadata.EndDate.ToShortDateString() + "\n");
                             foreach (Task task in phaseMetadata.TasksFinished)
                             {
                                 richTextBox.AppendText("   " + task.Name + "\n");
@@ -102,9 +102,7 @@ namespace App.Net
                                 richTextBox.AppendText("   " + calculation.TaskList[task].Task.Name + ":\n      ");
                                 for (int i = 0; i < 45; i++)
                                 {
-                                    // Per-task weekly rows read calculation.WeeklyAssignment,
-                                    // while the total row above reads BestResult.WeeklyAssignment.
-                                    richTextBox.AppendText(calculation.WeeklyAssignment[worker, task, i].ToString("00") + " ");
+                                    richTextBox.AppendText(calculation.BestResult.WeeklyAssignment[worker, task, i].ToString("00") + " ");
                                 }
                                 richTextBox.AppendText("\n");
                             }
