@@ -40,6 +40,11 @@ public class FolderTree {
     [NonSerialized()]
     [XmlIgnore]
     FolderTreeNode rightMouseButtonSelectedFTN;// used at associate event
+    /// <summary>
+    /// Set while Redraw clears the nodes: Mono collapses each node it removes, and that is no
+    /// collapse by the user.
+    /// </summary>
+    bool clearing;
 
     /// <summary>
     /// Remembers the selected node first, because Nodes.Clear throws the old nodes away and
@@ -50,7 +55,9 @@ public class FolderTree {
         this.redrawSelectedFTN = (FolderTreeNode)TreeView.SelectedNode;
 
         this.TreeView.BeginUpdate();
+        this.clearing = true;
         this.TreeView.Nodes.Clear();
+        this.clearing = false;
         ArrayList folderDepth = new ArrayList();
         // Ids restart here; any stored Id, such as a Predecessor TaskId or FinishWithTaskId, can
         // point at a different element after the tree is reordered.
@@ -173,7 +180,9 @@ public class FolderTree {
     
     private void EventAfterCollapse(Object sender, TreeViewEventArgs e){
         FolderTreeNode ftn = (FolderTreeNode)e.Node;
-        ftn.Folder.Expanded = false;
+        if(!this.clearing){
+            ftn.Folder.Expanded = false;
+        }//if
     }//EventAfterCollapse()
     
     /// <summary>
