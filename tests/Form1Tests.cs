@@ -46,10 +46,21 @@ public class Form1Tests : IDisposable {
         TreeView tree = this.Get<TreeView>(treeView);
         FolderTreeNode found = Find(tree.Nodes, item);
         tree.SelectedNode = found;
-        typeof(Control).GetMethod("OnMouseDown", Private).Invoke(tree, new object[] {
-            new MouseEventArgs(MouseButtons.Left, 1, found.Bounds.X + 2, found.Bounds.Y + 2, 0) });
+        MouseDown(tree, found.Bounds.X + 2, found.Bounds.Y + 2);
         return found;
     }//Press()
+
+    static void MouseDown(TreeView tree, int x, int y){
+        typeof(Control).GetMethod("OnMouseDown", Private).Invoke(tree, new object[] {
+            new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+    }//MouseDown()
+
+    /// <summary>
+    /// A mouse press on the check box left of the node's text.
+    /// </summary>
+    static void ClickCheckBox(FolderTreeNode node){
+        MouseDown(node.TreeView, node.Bounds.X - 10, node.Bounds.Y + node.Bounds.Height / 2);
+    }//ClickCheckBox()
 
     static FolderTreeNode Find(TreeNodeCollection nodes, Object item){
         foreach(FolderTreeNode node in nodes){
@@ -200,9 +211,7 @@ public class Form1Tests : IDisposable {
         Worker worker = this.AddWorker();
         this.Press("taskTreeView", task);
         FolderTreeNode workerNode = this.Press("workerTreeView", worker);
-        workerNode.Checked = true;
-        typeof(Form1).GetMethod("workerTreeView_AfterCheck", Private).Invoke(this.form,
-            new object[] { null, new TreeViewEventArgs(workerNode, TreeViewAction.ByMouse) });
+        ClickCheckBox(workerNode);
         SkilledWorker skilledWorker = Assert.Single(task.SkilledWorkerList);
         Assert.Equal(worker.Id, skilledWorker.WorkerId);
         this.Type("productivityTextBox", "80");
@@ -218,9 +227,8 @@ public class Form1Tests : IDisposable {
         Assert.True(workerNode.Checked);
         Assert.Equal(Color.Blue.ToArgb(), workerNode.ForeColor.ToArgb());
 
-        workerNode.Checked = false;
-        typeof(Form1).GetMethod("workerTreeView_AfterCheck", Private).Invoke(this.form,
-            new object[] { null, new TreeViewEventArgs(workerNode, TreeViewAction.ByKeyboard) });
+        ClickCheckBox(workerNode);
+        Assert.False(workerNode.Checked);
         Assert.Empty(task.SkilledWorkerList);
     }//CheckingAWorkerMakesItSkilledForTheSelectedTask()
 

@@ -263,11 +263,12 @@ public partial class Form1 : Form {
     }//Rename()
 
     /// <summary>
-    /// Only the user's own check changes skills, since MarkSkilledWorkers sets Checked itself.
+    /// Only the user's own check changes skills, since MarkSkilledWorkers sets Checked itself
+    /// (Mono reports those checks with the action of the user's check they run in).
     /// </summary>
     private void workerTreeView_AfterCheck(object sender, TreeViewEventArgs e){
         FolderTreeNode workerNode = (FolderTreeNode)e.Node;
-        if((e.Action == TreeViewAction.ByMouse || e.Action == TreeViewAction.ByKeyboard) &&
+        if(!this.showing && (e.Action == TreeViewAction.ByMouse || e.Action == TreeViewAction.ByKeyboard) &&
             this.SelectedTask() != null && workerNode.Element != null){
             if(workerNode.Checked){
                 AppProject.SetSkilled((FolderTreeNode)this.taskTreeView.SelectedNode, workerNode);
