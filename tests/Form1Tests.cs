@@ -93,6 +93,8 @@ public class Form1Tests : IDisposable {
 
     [Fact]
     public void TaskTreeAddsMovesAndRemovesAndClearsLinks(){
+        // The window's TreeViews keep the events of the project they showed before.
+        this.Click("newToolStripMenuItem");
         Task first = this.AddTask();
         Task second = this.AddTask();
         Task third = this.AddTask();

@@ -42,9 +42,10 @@ public class FolderTree {
     FolderTreeNode rightMouseButtonSelectedFTN;// used at associate event
     /// <summary>
     /// Set while Redraw clears the nodes: Mono collapses each node it removes, and that is no
-    /// collapse by the user.
+    /// collapse by the user. Static, since a TreeView keeps the events of the trees it showed
+    /// before.
     /// </summary>
-    bool clearing;
+    static bool clearing;
 
     /// <summary>
     /// Remembers the selected node first, because Nodes.Clear throws the old nodes away and
@@ -55,9 +56,9 @@ public class FolderTree {
         this.redrawSelectedFTN = (FolderTreeNode)TreeView.SelectedNode;
 
         this.TreeView.BeginUpdate();
-        this.clearing = true;
+        FolderTree.clearing = true;
         this.TreeView.Nodes.Clear();
-        this.clearing = false;
+        FolderTree.clearing = false;
         ArrayList folderDepth = new ArrayList();
         // Ids restart here; any stored Id, such as a Predecessor TaskId or FinishWithTaskId, can
         // point at a different element after the tree is reordered.
@@ -180,7 +181,7 @@ public class FolderTree {
     
     private void EventAfterCollapse(Object sender, TreeViewEventArgs e){
         FolderTreeNode ftn = (FolderTreeNode)e.Node;
-        if(!this.clearing){
+        if(!FolderTree.clearing){
             ftn.Folder.Expanded = false;
         }//if
     }//EventAfterCollapse()
