@@ -38,17 +38,9 @@ public class CalculationTests {
         return (Worker)project.WorkerFolderTree.Folder.ElementList[project.WorkerFolderTree.NrOfElements - 1];
     }//AddWorker()
 
-    static FolderTreeNode Node(FolderTree folderTree, Element element){
-        foreach(FolderTreeNode node in folderTree.TreeView.Nodes){
-            if(node.Element == element){
-                return node;
-            }//if
-        }//foreach
-        return null;
-    }//Node()
-
     static SkilledWorker Skill(AppProject project, Task task, Worker worker){
-        AppProject.SetSkilled(Node(project.TaskFolderTree, task), Node(project.WorkerFolderTree, worker));
+        AppProject.SetSkilled(Form1Tests.Find(project.TaskFolderTree.TreeView.Nodes, task),
+            Form1Tests.Find(project.WorkerFolderTree.TreeView.Nodes, worker));
         return task.SkilledWorkerList[task.SkilledWorkerList.Count - 1];
     }//Skill()
 

@@ -62,7 +62,7 @@ public class Form1Tests : IDisposable {
         MouseDown(node.TreeView, node.Bounds.X - 10, node.Bounds.Y + node.Bounds.Height / 2);
     }//ClickCheckBox()
 
-    static FolderTreeNode Find(TreeNodeCollection nodes, Object item){
+    internal static FolderTreeNode Find(TreeNodeCollection nodes, Object item){
         foreach(FolderTreeNode node in nodes){
             FolderTreeNode found = node.Element == item || node.Folder == item ? node : Find(node.Nodes, item);
             if(found != null){
