@@ -146,6 +146,10 @@ public class CalculationTests {
             }//for
         }//for
         Assert.True(red);
+
+        // A chart box too low for the labels still paints, with the smallest font.
+        pictureBox.Height = 70;
+        DisplayCalculationOutput.BestResultDefaultGraphics(calculation, Graphics.FromImage(bitmap), pictureBox);
     }//ChartShowsTaskColourAndStripesEverySecondWeek()
 
     [Fact]
@@ -159,6 +163,17 @@ public class CalculationTests {
         Calculation calculation = Calculate(project, 1);
         Assert.Equal(Monday.AddDays(4), calculation.BestResult.TaskEndDate(next));
     }//PredecessorOutsideTheCalculationHoldsNothingBack()
+
+    [Fact]
+    public void MoreThanFiftyTasksArePlanned(){
+        AppProject project = NewProject(AppProject.Period.Weekly);
+        Worker worker = AddWorker(project);
+        for(int t = 0; t < 51; t++){
+            Skill(project, AddTask(project, "Task " + t, 8), worker);
+        }//for
+        // Five 8-hour tasks fill each 40-hour week.
+        Assert.Equal(11, Calculate(project, 1).BestResult.Phases);
+    }//MoreThanFiftyTasksArePlanned()
 
     [Fact]
     public void TrainingTimeCountsInEveryIteration(){

@@ -315,6 +315,13 @@ public class Form1Tests : IDisposable {
         state.Text = "250";
         typeof(TextBoxNumeric).GetMethod("OnLeave", Private).Invoke(state, new object[] { EventArgs.Empty });
         Assert.Equal("", state.Text);
+
+        // With Min 10, "5" may be typed on the way to "50", and is cleared on leave.
+        state.Min = 10;
+        Assert.False(Key(state, '5'));
+        state.Text = "5";
+        typeof(TextBoxNumeric).GetMethod("OnLeave", Private).Invoke(state, new object[] { EventArgs.Empty });
+        Assert.Equal("", state.Text);
     }//NumberFieldsTakeOnlyWholeNumbersInRange()
 
     /// <summary>

@@ -53,7 +53,7 @@ public sealed class AppProject {
 
     /// <summary>
     /// A deserialized project already has its trees but no TreeViews, so only the controls are
-    /// attached.
+    /// attached and their events wired; new trees wire theirs in their constructor.
     /// </summary>
     public void Init (TreeView taskTreeView, TreeView workerTreeView) {
         
@@ -61,22 +61,19 @@ public sealed class AppProject {
             this.TaskFolderTree = new FolderTree(taskTreeView);
         }else{
             this.TaskFolderTree.TreeView = taskTreeView;
+            this.TaskFolderTree.Init();
         }//if
 
         if (this.WorkerFolderTree == null) {
             this.WorkerFolderTree = new FolderTree(workerTreeView);
         }else{
             this.WorkerFolderTree.TreeView = workerTreeView;
+            WorkerFolderTree.Init();
         }//if
 
         if (this.PublicHolidayList == null) {
             this.PublicHolidayList = new List<CalenderDate>();
         }//if
-
-        // New trees already called Init in their constructor, so this call subscribes their events
-        // a second time.
-        WorkerFolderTree.Init();
-        this.TaskFolderTree.Init();
 
     }//Init ()
 
@@ -163,8 +160,16 @@ public sealed class AppProject {
     public void MarkSkilledWorkers(FolderTreeNode selectedTask){
         // Utility function to mark the workers that are skilled.
         WorkerFolderTree.TreeView.BeginUpdate();
-        // Only visits top-level nodes; workers inside folders are not marked.
-        foreach(FolderTreeNode fNode in WorkerFolderTree.TreeView.Nodes){
+        // Visits every node: the children of each node are added to the list as it is reached.
+        List<TreeNode> nodeList = new List<TreeNode>();
+        foreach(TreeNode node in WorkerFolderTree.TreeView.Nodes){
+            nodeList.Add(node);
+        }//foreach
+        for(int n = 0; n < nodeList.Count; n++){
+            FolderTreeNode fNode = (FolderTreeNode)nodeList[n];
+            foreach(TreeNode node in fNode.Nodes){
+                nodeList.Add(node);
+            }//foreach
             if(fNode.Element != null){
                 fNode.ForeColor = System.Drawing.Color.Black;
                 Worker worker = (Worker)fNode.Element;

@@ -180,9 +180,7 @@ namespace App.Net
 
         public int ChooseTask()
         {
-            // The array size caps TaskList.Count at 50; more tasks throw IndexOutOfRangeException
-            // here.
-            int[] points = new int[50]; // never more than 50 tasks!
+            int[] points = new int[this.TaskList.Count];
             // Choose task with most points.
             for (int t = 0; t < this.TaskList.Count; t++)
             {

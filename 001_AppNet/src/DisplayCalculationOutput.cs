@@ -172,9 +172,8 @@ namespace App.Net
                     float heightPerHour = markingHeight / (float)maxHours;
 
                     int fontSize = 10;
-                    // Font shrinks with small boxes; a chart height under 20 pixels makes the size
-                    // zero, which Font rejects.
-                    if (markingHeight / 20 < 10) fontSize = markingHeight / 20;
+                    // Font shrinks with small boxes, down to 1, since Font rejects a size of zero.
+                    if (markingHeight / 20 < 10) fontSize = Math.Max(1, markingHeight / 20);
                     Font calendarTimeFont = new Font("Arial", fontSize, axisFontStyle);
 
                     Pen axisPen = new Pen(Color.Gray, lineWeight);
@@ -270,6 +269,7 @@ namespace App.Net
                                 {
                                     Pen taskPen = new Pen(Color.FromArgb(calTask.Task.Argb), lineWeight);
                                     graphics.DrawLine(taskPen, borderLeftRight + week * barWidthPixels, vBase - borderBottom - workedHours * heightPerHour, borderLeftRight + (week + 1) * barWidthPixels, vBase - borderBottom - (workedHours + weeklyHours) * heightPerHour);
+                                    taskPen.Dispose();
                                     workedHours += weeklyHours;
                                 }
                             }
@@ -286,17 +286,23 @@ namespace App.Net
                         xPos = (int)(borderLeftRight + phaseMetadata.EndWeek * barWidthPixels);
                         graphics.DrawLine(axisPen, xPos, vBase, xPos, 0);
                         string s = phaseMetadata.EndDate.ToShortDateString();
-                        graphics.DrawString(s, calendarTimeFont, Brushes.Black, xPos - 1, 10, new StringFormat(StringFormatFlags.DirectionVertical));
+                        StringFormat verticalFormat = new StringFormat(StringFormatFlags.DirectionVertical);
+                        graphics.DrawString(s, calendarTimeFont, Brushes.Black, xPos - 1, 10, verticalFormat);
                         SizeF stringsize = graphics.MeasureString(s, calendarTimeFont);
                         // Measured width of vertical text is its length along the line; task names
                         // start below the date plus two font sizes of space.
                         int strheight = (int)stringsize.Width + fontSize * 2;
                         foreach (Task task in phaseMetadata.TasksFinished)
                         {
-                            graphics.DrawString(task.Name, calendarTimeFont, new SolidBrush(Color.FromArgb(task.Argb)), xPos - 1, strheight, new StringFormat(StringFormatFlags.DirectionVertical));
+                            SolidBrush taskBrush = new SolidBrush(Color.FromArgb(task.Argb));
+                            graphics.DrawString(task.Name, calendarTimeFont, taskBrush, xPos - 1, strheight, verticalFormat);
+                            taskBrush.Dispose();
                             strheight += (int)graphics.MeasureString(task.Name, calendarTimeFont).Width + fontSize;
                         }
+                        verticalFormat.Dispose();
                     }
+                    axisPen.Dispose();
+                    calendarTimeFont.Dispose();
                 }
             }
         }

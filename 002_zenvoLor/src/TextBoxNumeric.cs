@@ -80,7 +80,11 @@ namespace zenvoLor
             }
         }
 
-        private bool IsValid(string newText)
+        /// <summary>
+        /// Min is checked only when checkMin is set, since a value being typed may still grow into
+        /// the range.
+        /// </summary>
+        private bool IsValid(string newText, bool checkMin)
         {
             // empty return true
             if (newText.Equals("") || newText.Equals(string.Empty))
@@ -91,7 +95,7 @@ namespace zenvoLor
             try
             {
                 int val = Convert.ToInt32(newText);
-                if(val > max || val < min)
+                if(val > max || (checkMin && val < min))
                 {
                     return false;
                 }
@@ -107,8 +111,9 @@ namespace zenvoLor
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            // Control characters such as backspace and paste shortcuts skip the check, so the text
-            // can still fall out of range; OnLeave clears it then.
+            // Control characters such as backspace and paste shortcuts skip the check, and a typed
+            // value may still be below Min, so the text can still fall out of range; OnLeave
+            // clears it then.
             char val = e.KeyChar;
             // is it a control character
             if (!char.IsControl(val))
@@ -123,7 +128,7 @@ namespace zenvoLor
                 string newText = Text.Substring(0, SelectionStart) + val.ToString() + Text.Substring(SelectionStart + SelectionLength);
                 // The candidate is the current text with the selection replaced by the typed
                 // character, so each edit is checked as the final string it would produce.
-                if (!IsValid(newText))
+                if (!IsValid(newText, false))
                 {
                     e.Handled = true;
                 }
@@ -133,7 +138,7 @@ namespace zenvoLor
 
         protected override void OnLeave(EventArgs e)
         {
-            if (Text != "" && !IsValid(Text))
+            if (Text != "" && !IsValid(Text, true))
             {
                 Text = "";
             }
