@@ -17,9 +17,9 @@ namespace App.Net
         {
             if (calculation != null)
             {
-                // 99999999 marks a calculation with no best result yet; nothing is written in that
-                // case and the box keeps its old text.
-                if (calculation.BestError != 99999999)
+                // BestErrorStartValue marks a calculation with no best result yet; nothing is written
+                // in that case and the box keeps its old text.
+                if (calculation.BestError != Calculation.BestErrorStartValue)
                 {
                     richTextBox.Clear();
                     // Named bold but only underlined; used for the section headings.
@@ -123,7 +123,7 @@ namespace App.Net
 
             if (calculation != null)
             {
-                if (calculation.BestError != 99999999)
+                if (calculation.BestError != Calculation.BestErrorStartValue)
                 {
                     int borderLeftRight = 30;
                     int borderBottom = 30;
