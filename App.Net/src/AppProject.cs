@@ -111,7 +111,7 @@ public sealed class AppProject {
                 // Iterates backwards, so removing an entry does not shift the items still to be
                 // visited.
                 for(int i=aTask.PredecessorList.Count-1;i>=0; i--){
-                    Predecessor pred = (Predecessor)aTask.PredecessorList[i];
+                    Predecessor pred = aTask.PredecessorList[i];
                     if(task.Id == pred.TaskId){
                         aTask.PredecessorList.Remove(pred);
                     }//if

@@ -260,17 +260,16 @@ namespace App.Net
                                 // ...or chosenTask = -1 because there are no tasks left
                                 if (chosenTask != -1)
                                 {
-                                    CalcTask chosenCalcTask = this.TaskList[chosenTask];
+                                    CalcTask calcTask = this.TaskList[chosenTask];
                                     hoursWorker = remainingHoursWorkerForWeek;
                                     if (!this.alreadyChosen.Contains(chosenTask))
                                     {
-                                        if (chosenCalcTask.RemainingHours < hoursWorker)
+                                        if (calcTask.RemainingHours < hoursWorker)
                                         {
-                                            hoursWorker = chosenCalcTask.RemainingHours;
+                                            hoursWorker = calcTask.RemainingHours;
                                         }
                                         // Never ask again the same task
                                         this.alreadyChosen.Add(chosenTask);
-                                        CalcTask calcTask = chosenCalcTask;
                                         // Is another task preceeding this one?
                                         if (calcTask.FinishWithCalcTask != null)
                                         {
@@ -361,7 +360,7 @@ namespace App.Net
                                     else
                                     {
                                         // Limit the hours by the worker's productivity and maximum percentage per week
-                                        int maxHoursToWorkOnThisTaskForThisWeek = (int)(hoursWorker * chosenCalcSkilledWorker.SkilledWorker.Productivity * chosenCalcSkilledWorker.SkilledWorker.MaxPercentagePerWeek / 10000);
+                                        int maxHoursToWorkOnThisTaskForThisWeek = hoursWorker * chosenCalcSkilledWorker.SkilledWorker.Productivity * chosenCalcSkilledWorker.SkilledWorker.MaxPercentagePerWeek / 10000;
                                         if (hoursWorker > maxHoursToWorkOnThisTaskForThisWeek)
                                         {
                                             hoursWorker = maxHoursToWorkOnThisTaskForThisWeek;
@@ -460,24 +459,20 @@ namespace App.Net
                             // Squared error weighs a large gap more than several small ones.
                             // Example: 3 days late adds 9 and two 1-day gaps add 2. A zero gap
                             // leaves the priority as it is.
-                            errorInDays = ((TimeSpan)(calcTask.EndDate.Date - calcTask.FinishWithCalcTask.EndDate)).Days;
+                            errorInDays = (calcTask.EndDate.Date - calcTask.FinishWithCalcTask.EndDate).Days;
                             error += (int)(errorInDays * errorInDays);
-                            long signe = errorInDays;
                             calcTask.Error = (int)Math.Abs(errorInDays);
-                            signe = (long)Math.Sign(errorInDays);
-                            calcTask.Priority = calcTask.Priority + (int)signe;
+                            calcTask.Priority = calcTask.Priority + Math.Sign(errorInDays);
                         }
                         else if (calcTask.EndDate.Date > calcTask.Task.ExpectedEndDate.DateTime.Date)
                         {
                             long errorInDays;
-                            errorInDays = ((TimeSpan)(calcTask.EndDate.Date - calcTask.Task.ExpectedEndDate.DateTime.Date)).Days;
+                            errorInDays = (calcTask.EndDate.Date - calcTask.Task.ExpectedEndDate.DateTime.Date).Days;
                             error += (int)(errorInDays * errorInDays);
-                            long signe = errorInDays;
                             // Only lateness past the expected end date counts; finishing early
                             // leaves priority unchanged.
                             calcTask.Error = (int)errorInDays;
-                            signe = (long)Math.Sign(errorInDays);
-                            calcTask.Priority = calcTask.Priority + (int)signe;
+                            calcTask.Priority = calcTask.Priority + Math.Sign(errorInDays);
                         }
                         else
                         {

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -30,8 +29,7 @@ namespace App.Net
                         richTextBox.SelectionFont = boldFont;
                         richTextBox.AppendText("Tasks:\n");
                     }
-                    List<CalcTask> ctList = calculation.TaskList;
-                    foreach (CalcTask calcTask in ctList)
+                    foreach (CalcTask calcTask in calculation.TaskList)
                     {
                         // Red marks any task whose best error is not zero.
                         if (calcTask.BestError == 0)

@@ -87,7 +87,7 @@ namespace zenvoLor
         private bool IsValid(string newText, bool checkMin)
         {
             // empty return true
-            if (newText.Equals("") || newText.Equals(string.Empty))
+            if (newText.Equals(""))
             {
                 return true;
             }
