@@ -115,7 +115,7 @@ public sealed class AppProject {
                     if(task.Id == pred.TaskId){
                         aTask.PredecessorList.Remove(pred);
                     }//if
-                }//foreach
+                }//for
             }//foreach
         }//if
     }//RemoveTask()
@@ -189,5 +189,5 @@ public sealed class AppProject {
         WorkerFolderTree.TreeView.EndUpdate();
     }//MarkSkilledWorkers()
 
-}//class Project
+}//class AppProject
 }//namespace

@@ -193,13 +193,13 @@ namespace App.Net
                             // Week number counted from the project start, not the calendar year;
                             // the first Monday within six days of the start is week 1, and only
                             // even weeks get a beige stripe.
-                            int weekOfYear = (ts.Days / 7) + 1;
-                            if (weekOfYear % 2 == 0)
+                            int projectWeek = (ts.Days / 7) + 1;
+                            if (projectWeek % 2 == 0)
                             {
                                 // Weekly stripes: with Weekly periods dayMultiplier is 7, so one week
                                 // spans 8-7 = 1 bar; with Daily periods it spans 8-1 = 7 bars. E.g.
                                 // week 4 starts at 30 + 3 * barWidthPixels * stripeWidth.
-                                graphics.FillRectangle(Brushes.Beige, borderLeftRight + (weekOfYear - 1) * (8 - dayMultiplier) * barWidthPixels, 0, (8 - dayMultiplier) * barWidthPixels, pictureBox.Height);
+                                graphics.FillRectangle(Brushes.Beige, borderLeftRight + (projectWeek - 1) * (8 - dayMultiplier) * barWidthPixels, 0, (8 - dayMultiplier) * barWidthPixels, pictureBox.Height);
                             }
                         }
                     }
@@ -214,13 +214,13 @@ namespace App.Net
                         dateTime = calculation.AppProject.StartDate.DateTime.AddDays(cnt);
                         if (dateTime.DayOfWeek == DayOfWeek.Monday)
                         {
-                            int weekOfYear = ((dateTime - calculation.AppProject.StartDate.DateTime).Days / 7) + 1;
+                            int projectWeek = ((dateTime - calculation.AppProject.StartDate.DateTime).Days / 7) + 1;
                             // The label shown is a calendar week figure taken from the day of year
                             // five days after the Monday, divided by 7; it can differ from
-                            // weekOfYear above, which only positions the label.
-                            int dayOfYear = (dateTime.AddDays(5)).DayOfYear / 7 + 1;
-                            string s = dayOfYear.ToString();
-                            float newpos = 5 + borderLeftRight + (weekOfYear - 1) * (8 - dayMultiplier) * barWidthPixels;
+                            // projectWeek, which only positions the label.
+                            int calendarWeek = (dateTime.AddDays(5)).DayOfYear / 7 + 1;
+                            string s = calendarWeek.ToString();
+                            float newpos = 5 + borderLeftRight + (projectWeek - 1) * (8 - dayMultiplier) * barWidthPixels;
                             // Labels are skipped when they would overlap the previous one;
                             // lastlineposition holds the right edge of the last drawn label plus
                             // one font size of spacing.

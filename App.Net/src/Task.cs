@@ -41,7 +41,7 @@ namespace App.Net
         {
             get { return this.color.ToArgb(); }
             set { this.color = Color.FromArgb(value); }
-        }//Color
+        }//Argb
         public List<Predecessor> PredecessorList;
         public List<SkilledWorker> SkilledWorkerList;
         #endregion Properties
@@ -71,6 +71,6 @@ namespace App.Net
                 // rounds down.
                 return (100 - this.IsState) * this.EstimatedHours / 100;
             }// get
-        }//RemainingTime
-    }//clas Task
+        }//RemainingHours
+    }//class Task
 }//namespace
