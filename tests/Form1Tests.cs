@@ -9,7 +9,7 @@ using Xunit;
 
 namespace App.Net.Tests {
 /// <summary>
-/// The jobs of the main window, acted through its handlers as a user's clicks reach them.
+/// What the main window does, acted through its handlers as a user's clicks reach them.
 /// </summary>
 public class Form1Tests : IDisposable {
     const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
